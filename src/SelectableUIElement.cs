@@ -29,6 +29,20 @@ public class SelectableUIElement<TUIView> : Il2CppSystem.Object where TUIView : 
 
 	private static readonly IntPtr NativeMethodInfoPtr__ctor_Public_Void_GameObject_TUIView_Selectable_0;
 
+	[CallerCount(0), CachedScanResults(RefRangeStart = 0, RefRangeEnd = 0, XrefRangeStart = 0, XrefRangeEnd = 0, MetadataInitTokenRva = 0L, MetadataInitFlagRva = 0L)]
+	public unsafe SelectableUIElement(GameObject uiGameObject, TUIView view, Selectable selectable) : this(IL2CPP.il2cpp_object_new(Il2CppClassPointerStore<SelectableUIElement<TUIView>>.NativeClassPtr))
+	{
+		IntPtr intPtr = default;
+		// Argument order must match the native signature: game object, view, selectable. Null
+		// arguments pass through as zero pointers.
+		IntPtr* ptr = stackalloc IntPtr[3];
+		*ptr = IL2CPP.Il2CppObjectBaseToPtr(uiGameObject);
+		ptr[1] = IL2CPP.Il2CppObjectBaseToPtr(view as Il2CppObjectBase);
+		ptr[2] = IL2CPP.Il2CppObjectBaseToPtr(selectable);
+		IL2CPP.il2cpp_runtime_invoke(SelectableUIElement<TUIView>.NativeMethodInfoPtr__ctor_Public_Void_GameObject_TUIView_Selectable_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)ptr, ref intPtr);
+		Il2CppException.RaiseExceptionIfNecessary(intPtr);
+	}
+
 	public unsafe GameObject UIGameObject
 	{
 		[CallerCount(47), CachedScanResults(RefRangeStart = 23339, RefRangeEnd = 23386, XrefRangeStart = 23339, XrefRangeEnd = 23386, MetadataInitTokenRva = 0L, MetadataInitFlagRva = 0L)]

@@ -15,6 +15,33 @@ namespace Il2CppHost
             Host.Define(Assembly, Namespace, "GameObjectFactory", "_prefab", "_root", "_diContainer")
                 .Method(".ctor", 100663297, (method, self, args) => Store(self, args, "_prefab", "_root", "_diContainer"))
                 .Method("Create", 100663298, (method, self, args) => Host.Call(Host.Get(self, "_diContainer"), "InstantiatePrefab", Host.Get(self, "_prefab"), Host.Get(self, "_root")));
+            Host.Define(Assembly, Namespace, "SelectableUIElement`1", "<UIGameObject>k__BackingField", "<View>k__BackingField", "<Selectable>k__BackingField")
+                .Method("get_UIGameObject", 100663326, Getter("<UIGameObject>k__BackingField"))
+                .Method("get_View", 100663327, Getter("<View>k__BackingField"))
+                .Method("get_Selectable", 100663328, Getter("<Selectable>k__BackingField"))
+                .Method(".ctor", 100663329, (method, self, args) => Store(self, args, "<UIGameObject>k__BackingField", "<View>k__BackingField", "<Selectable>k__BackingField"));
+            Host.Define(Assembly, Namespace, "ISelectableUIElementFactory`1").Method("CreateInstance", 100663299, null);
+            Host.Define(Assembly, Namespace, "SelectableUIElementFactory`1", "_uiViewPrefab", "_diContainer", "_root")
+                .Method(".ctor", 100663330, (method, self, args) => Store(self, args, "_root", "_diContainer", "_uiViewPrefab"))
+                .Method("CreateInstance", 100663331, (method, self, args) => CreateInstance(method.Declaring.GenericArgs, self));
+        }
+
+        /// <summary>
+        /// SelectableUIElementFactory`1.CreateInstance: instantiates the prefab under the root and
+        /// wraps the copy, its component of the view's class and its Selectable in a new element.
+        /// </summary>
+        private static IntPtr CreateInstance(NativeClass[] viewClass, IntPtr self)
+        {
+            IntPtr gameObject = Host.Call(Host.Get(self, "_diContainer"), "InstantiatePrefab", Host.Get(self, "_uiViewPrefab"), Host.Get(self, "_root"));
+            IntPtr element = Host.New(Host.Find(Assembly, Namespace, "SelectableUIElement`1").MakeGeneric(viewClass));
+            IntPtr selectableClass = Host.Find("UnityEngine.UI.dll", "UnityEngine.UI", "Selectable").Pointer;
+            Host.Call(element, ".ctor", gameObject, UnityHost.GetComponent(gameObject, viewClass[0].Pointer), UnityHost.GetComponent(gameObject, selectableClass));
+            return element;
+        }
+
+        private static NativeBody Getter(string field)
+        {
+            return (method, self, args) => Host.Get(self, field);
         }
 
         /// <summary>

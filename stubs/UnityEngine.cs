@@ -30,7 +30,12 @@ namespace UnityEngine
 
         public string name => Host.ReadString(Host.Get(Pointer, "m_Name"));
 
-        public Transform transform => IL2CPP.PointerToValueGeneric<Transform>(UnityHost.GetComponent(Pointer, Il2CppClassPointerStore<Transform>.NativeClassPtr), false, false);
+        public Transform transform => GetComponent<Transform>();
+
+        public T GetComponent<T>() where T : Il2CppObjectBase
+        {
+            return IL2CPP.PointerToValueGeneric<T>(UnityHost.GetComponent(Pointer, Il2CppClassPointerStore<T>.NativeClassPtr), false, false);
+        }
 
         public T AddComponent<T>() where T : Il2CppObjectBase
         {
