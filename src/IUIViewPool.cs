@@ -30,6 +30,33 @@ namespace ST.UI.UIViewPool
         {
         }
 
+        public virtual unsafe Il2CppSystem.Collections.Generic.IEnumerable<TUIView> RequestUIViews<TUIView>(int size)
+        {
+            IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
+            IntPtr* ptr = stackalloc IntPtr[1];
+            // A value-type argument is passed as a pointer to the value.
+            *ptr = (IntPtr)(&size);
+            IntPtr intPtr = default(IntPtr);
+            // The method closed over TUIView is looked up on the runtime type of this object, so
+            // the pool's own implementation runs.
+            IntPtr method = IL2CPP.il2cpp_object_get_virtual_method(IL2CPP.Il2CppObjectBaseToPtr(this), IUIViewPool.MethodInfoStoreGeneric_RequestUIViews_Public_Abstract_Virtual_New_IEnumerable_1_TUIView_Int32_0<TUIView>.Pointer);
+            IntPtr intPtr2 = IL2CPP.il2cpp_runtime_invoke(method, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)ptr, ref intPtr);
+            Il2CppException.RaiseExceptionIfNecessary(intPtr);
+            return (intPtr2 == IntPtr.Zero) ? null : new Il2CppSystem.Collections.Generic.IEnumerable<TUIView>(intPtr2);
+        }
+
+        public virtual unsafe Il2CppSystem.Collections.Generic.IEnumerable<Il2CppArrayBase<TUIView>> RequestAllUIViews<TUIView>(int size)
+        {
+            IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
+            IntPtr* ptr = stackalloc IntPtr[1];
+            *ptr = (IntPtr)(&size);
+            IntPtr intPtr = default(IntPtr);
+            IntPtr method = IL2CPP.il2cpp_object_get_virtual_method(IL2CPP.Il2CppObjectBaseToPtr(this), IUIViewPool.MethodInfoStoreGeneric_RequestAllUIViews_Public_Abstract_Virtual_New_IEnumerable_1_Il2CppArrayBase_1_TUIView_Int32_0<TUIView>.Pointer);
+            IntPtr intPtr2 = IL2CPP.il2cpp_runtime_invoke(method, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)ptr, ref intPtr);
+            Il2CppException.RaiseExceptionIfNecessary(intPtr);
+            return (intPtr2 == IntPtr.Zero) ? null : new Il2CppSystem.Collections.Generic.IEnumerable<Il2CppArrayBase<TUIView>>(intPtr2);
+        }
+
         /// <summary>
         /// Closes an open generic method over TUIView through native reflection and returns the
         /// native method pointer of the result.

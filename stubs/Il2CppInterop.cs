@@ -1,6 +1,8 @@
 // Stand-in for Il2CppInterop (Il2CppInterop.Common and Il2CppInterop.Runtime): the members that
 // the proxies call, over the stand-in host in Il2CppHost.cs instead of the game's native runtime.
 using System;
+using System.Collections;
+using System.Collections.Generic;
 using System.Linq;
 using System.Runtime.CompilerServices;
 using Il2CppHost;
@@ -51,10 +53,25 @@ namespace Il2CppInterop.Runtime.InteropTypes
 
 namespace Il2CppInterop.Runtime.InteropTypes.Arrays
 {
-    public class Il2CppArrayBase<T> : Il2CppObjectBase
+    /// <summary>
+    /// A native array, read in place.
+    /// </summary>
+    public class Il2CppArrayBase<T> : Il2CppObjectBase, IEnumerable<T>
     {
         public Il2CppArrayBase(IntPtr pointer) : base(pointer)
         {
+        }
+
+        public int Length => Host.ReadArray(Pointer).Length;
+
+        public IEnumerator<T> GetEnumerator()
+        {
+            return Host.ReadArray(Pointer).Select(item => IL2CPP.PointerToValueGeneric<T>(item, false, false)).GetEnumerator();
+        }
+
+        IEnumerator IEnumerable.GetEnumerator()
+        {
+            return GetEnumerator();
         }
     }
 

@@ -1,6 +1,7 @@
 // Stand-in for the game's native ST.UI.UIViewPool.dll in the stand-in host (Il2CppHost.cs): its
 // classes with the field names and method tokens that the proxies in src/ name, and their bodies.
 using System;
+using System.Linq;
 
 namespace Il2CppHost
 {
@@ -24,6 +25,17 @@ namespace Il2CppHost
             Host.Define(Assembly, Namespace, "SelectableUIElementFactory`1", "_uiViewPrefab", "_diContainer", "_root")
                 .Method(".ctor", 100663330, (method, self, args) => Store(self, args, "_root", "_diContainer", "_uiViewPrefab"))
                 .Method("CreateInstance", 100663331, (method, self, args) => CreateInstance(method.Declaring.GenericArgs, self));
+            Host.Define(Assembly, Namespace, "IUIViewPool").Method("RequestUIViews", 100663300, null).Method("RequestAllUIViews", 100663301, null);
+            // Stands in for the pool that the game hands out, which can't be had here: each
+            // request makes size new views of the class that the method is closed over.
+            Host.Define("StandIn.dll", "Il2CppHost", "UIViewPool")
+                .Method("RequestUIViews", 0, (method, self, args) => Host.NewArray(NewViews(method, *(int*)args[0])))
+                .Method("RequestAllUIViews", 0, (method, self, args) => Host.NewArray(new[] { Host.NewArray(NewViews(method, *(int*)args[0])) }));
+        }
+
+        private static IntPtr[] NewViews(NativeMethod method, int size)
+        {
+            return Enumerable.Range(0, size).Select(i => Host.New(method.GenericArgs[0])).ToArray();
         }
 
         /// <summary>
