@@ -12,11 +12,40 @@ namespace ST.UI.UIViewPool
             _selectableUIElementFactory = selectableUIElementFactory;
         }
 
-        public List<SelectableUIElement<TUIView>> _selectableUIElements { get; set; }
+        public List<SelectableUIElement<TUIView>> _selectableUIElements { get; set; } = new List<SelectableUIElement<TUIView>>();
 
         public ISelectableUIElementFactory<TUIView> _selectableUIElementFactory { get; set; }
 
         public int _lastRequestSize { get; set; }
+
+        public IEnumerable<TUIView> RequestUIViews(int size)
+        {
+            // Elements are kept for later requests, so only the missing ones are created.
+            while (_selectableUIElements.Count < size)
+            {
+                _selectableUIElements.Add(_selectableUIElementFactory.CreateInstance());
+            }
+
+            for (var i = 0; i < size; i++)
+            {
+                _selectableUIElements[i].UIGameObject.SetActive(true);
+            }
+
+            for (var i = size; i < _lastRequestSize; i++)
+            {
+                _selectableUIElements[i].UIGameObject.SetActive(false);
+            }
+
+            _lastRequestSize = size;
+
+            var shownElements = _selectableUIElements.Take(size).ToList();
+            if (size > 0)
+            {
+                ResetNavigation(shownElements.Select(element => element.Selectable));
+            }
+
+            return shownElements.Select(element => element.View).ToList();
+        }
 
         private static void ResetNavigation(IEnumerable<Selectable> selectables)
         {

@@ -24,11 +24,18 @@ namespace UnityEngine
         public GameObject(string name) : this(IL2CPP.il2cpp_object_new(Il2CppClassPointerStore<GameObject>.NativeClassPtr))
         {
             Host.Set(Pointer, "m_Name", Host.NewString(name));
-            Host.Set(Pointer, "m_Active", 1);
+            SetActive(true);
             AddComponent<Transform>();
         }
 
         public string name => Host.ReadString(Host.Get(Pointer, "m_Name"));
+
+        public bool activeSelf => Host.Get(Pointer, "m_Active") != IntPtr.Zero;
+
+        public void SetActive(bool value)
+        {
+            Host.Set(Pointer, "m_Active", value ? 1 : 0);
+        }
 
         public Transform transform => GetComponent<Transform>();
 
