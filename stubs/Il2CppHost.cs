@@ -156,11 +156,14 @@ namespace Il2CppHost
         internal static T Closed<T>(Dictionary<string, T> closed, NativeClass[] args, Func<T> make)
         {
             string key = string.Join(",", args.Select(arg => arg.Pointer));
-            if (!closed.TryGetValue(key, out T value))
+            lock (closed)
             {
-                closed[key] = value = make();
+                if (!closed.TryGetValue(key, out T value))
+                {
+                    closed[key] = value = make();
+                }
+                return value;
             }
-            return value;
         }
 
         /// <summary>

@@ -6,7 +6,6 @@ using System.Linq;
 using Il2CppHost;
 using Il2CppInterop.Runtime;
 using Il2CppInterop.Runtime.InteropTypes;
-using UnityEngine;
 
 namespace UnityEngine
 {
