@@ -173,7 +173,7 @@ namespace Il2CppInterop.Runtime
 
         public static IntPtr il2cpp_method_get_from_reflection(IntPtr method)
         {
-            return Host.Reflected<NativeMethod>(method).Pointer;
+            return Host.Get(method, "handle");
         }
 
         /// <summary>

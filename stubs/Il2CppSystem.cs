@@ -27,7 +27,7 @@ namespace Il2CppSystem
         {
         }
 
-        public RuntimeTypeHandle TypeHandle => new RuntimeTypeHandle { value = Host.Reflected<NativeClass>(Pointer).Pointer };
+        public RuntimeTypeHandle TypeHandle => new RuntimeTypeHandle { value = Host.Get(Pointer, "handle") };
 
         public static Type internal_from_handle(IntPtr handle)
         {

@@ -42,12 +42,12 @@ namespace Il2CppHost
         /// SelectableUIElementFactory`1.CreateInstance: instantiates the prefab under the root and
         /// wraps the copy, its component of the view's class and its Selectable in a new element.
         /// </summary>
-        private static IntPtr CreateInstance(NativeClass[] viewClass, IntPtr self)
+        private static IntPtr CreateInstance(NativeClass[] typeArgs, IntPtr self)
         {
             IntPtr gameObject = Host.Call(Host.Get(self, "_diContainer"), "InstantiatePrefab", Host.Get(self, "_uiViewPrefab"), Host.Get(self, "_root"));
-            IntPtr element = Host.New(Host.Find(Assembly, Namespace, "SelectableUIElement`1").MakeGeneric(viewClass));
+            IntPtr element = Host.New(Host.Find(Assembly, Namespace, "SelectableUIElement`1").MakeGeneric(typeArgs));
             IntPtr selectableClass = Host.Find("UnityEngine.UI.dll", "UnityEngine.UI", "Selectable").Pointer;
-            Host.Call(element, ".ctor", gameObject, UnityHost.GetComponent(gameObject, viewClass[0].Pointer), UnityHost.GetComponent(gameObject, selectableClass));
+            Host.Call(element, ".ctor", gameObject, UnityHost.GetComponent(gameObject, typeArgs[0].Pointer), UnityHost.GetComponent(gameObject, selectableClass));
             return element;
         }
 
