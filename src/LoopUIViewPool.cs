@@ -53,14 +53,18 @@ namespace ST.UI.UIViewPool
             // the same Selectable, so it links up and down to itself.
             var first = selectables.First();
             var last = selectables.Last();
+            // Explicit navigation follows only its own targets, so the ends also link inwards.
+            var second = selectables.ElementAtOrDefault(1) ?? first;
+            var secondToLast = selectables.Reverse().ElementAtOrDefault(1) ?? last;
 
             Unsafe.Invoke(() =>
             {
                 // Navigation is a struct, so this copy is edited and then assigned back to take
                 // effect.
                 var navigation = first.navigation;
-                navigation.mode = Navigation.Mode.Automatic;
+                navigation.mode = Navigation.Mode.Explicit;
                 navigation.selectOnUp = last;
+                navigation.selectOnDown = second;
                 first.navigation = navigation;
             });
 
@@ -68,7 +72,8 @@ namespace ST.UI.UIViewPool
             {
                 // Same copy-and-assign pattern as above, but on the last item.
                 var navigation = last.navigation;
-                navigation.mode = Navigation.Mode.Automatic;
+                navigation.mode = Navigation.Mode.Explicit;
+                navigation.selectOnUp = secondToLast;
                 navigation.selectOnDown = first;
                 last.navigation = navigation;
             });

@@ -75,7 +75,8 @@ namespace UnityEngine.UI
         public enum Mode
         {
             None,
-            Automatic
+            Automatic,
+            Explicit
         }
 
         public Mode mode;

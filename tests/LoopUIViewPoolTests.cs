@@ -19,11 +19,13 @@ public class LoopUIViewPoolTests
         _pool = new LoopUIViewPool<Selectable>(new ISelectableUIElementFactory<Selectable>(factory.Pointer));
     }
 
-    private static void AssertLinked(Selectable first, Selectable last)
+    private static void AssertLinked(Selectable first, Selectable second, Selectable secondToLast, Selectable last)
     {
-        Assert.Equal(Navigation.Mode.Automatic, first.navigation.mode);
+        Assert.Equal(Navigation.Mode.Explicit, first.navigation.mode);
         Assert.Equal(last.Pointer, first.navigation.selectOnUp.Pointer);
-        Assert.Equal(Navigation.Mode.Automatic, last.navigation.mode);
+        Assert.Equal(second.Pointer, first.navigation.selectOnDown.Pointer);
+        Assert.Equal(Navigation.Mode.Explicit, last.navigation.mode);
+        Assert.Equal(secondToLast.Pointer, last.navigation.selectOnUp.Pointer);
         Assert.Equal(first.Pointer, last.navigation.selectOnDown.Pointer);
     }
 
@@ -36,7 +38,7 @@ public class LoopUIViewPoolTests
         Assert.Equal(3, elements.Length);
         Assert.Equal(elements.Select(element => element.View.Pointer), views.Select(view => view.Pointer));
         Assert.All(elements, element => Assert.Equal(_root.Pointer, element.UIGameObject.transform.parent.Pointer));
-        AssertLinked(views[0], views[2]);
+        AssertLinked(views[0], views[1], views[1], views[2]);
 
         Selectable[] fewer = _pool.RequestUIViews(2).ToArray();
 
@@ -44,7 +46,7 @@ public class LoopUIViewPoolTests
         Assert.Equal(views.Take(2).Select(view => view.Pointer), fewer.Select(view => view.Pointer));
         Assert.True(elements[1].UIGameObject.activeSelf);
         Assert.False(elements[2].UIGameObject.activeSelf);
-        AssertLinked(views[0], views[1]);
+        AssertLinked(views[0], views[1], views[0], views[1]);
     }
 
     [Fact]
@@ -66,6 +68,6 @@ public class LoopUIViewPoolTests
     {
         Selectable view = Assert.Single(_pool.RequestUIViews(1));
 
-        AssertLinked(view, view);
+        AssertLinked(view, view, view, view);
     }
 }
