@@ -50,12 +50,10 @@ public class SelectableUIElement<TUIView> : Il2CppSystem.Object where TUIView : 
 		{
 			IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
 			IntPtr intPtr = default;
-			IntPtr* value = null;
 			// A null argument array is passed because the getter takes no parameters; any native
 			// exception lands in intPtr and is rethrown on the next line.
-			IntPtr zero = IL2CPP.il2cpp_runtime_invoke(SelectableUIElement<TUIView>.NativeMethodInfoPtr_get_UIGameObject_Public_get_GameObject_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)value, ref intPtr);
+			IntPtr intPtr2 = IL2CPP.il2cpp_runtime_invoke(SelectableUIElement<TUIView>.NativeMethodInfoPtr_get_UIGameObject_Public_get_GameObject_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, ref intPtr);
 			Il2CppException.RaiseExceptionIfNecessary(intPtr);
-			IntPtr intPtr2 = zero;
 			// A zero pointer means the native property is null, and null is returned instead of
 			// wrapping an empty handle.
 			return (intPtr2 == IntPtr.Zero) ? null : new GameObject(intPtr2);
@@ -69,12 +67,11 @@ public class SelectableUIElement<TUIView> : Il2CppSystem.Object where TUIView : 
 		{
 			IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
 			IntPtr intPtr = default;
-			IntPtr* value = null;
-			IntPtr zero = IL2CPP.il2cpp_runtime_invoke(SelectableUIElement<TUIView>.NativeMethodInfoPtr_get_View_Public_get_TUIView_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)value, ref intPtr);
+			IntPtr intPtr2 = IL2CPP.il2cpp_runtime_invoke(SelectableUIElement<TUIView>.NativeMethodInfoPtr_get_View_Public_get_TUIView_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, ref intPtr);
 			Il2CppException.RaiseExceptionIfNecessary(intPtr);
 			// The generic helper picks how to wrap the result by TUIView's kind, since the view
 			// type is only known at instantiation.
-			return IL2CPP.PointerToValueGeneric<TUIView>(zero, false, true);
+			return IL2CPP.PointerToValueGeneric<TUIView>(intPtr2, false, true);
 		}
 	}
 
@@ -85,10 +82,8 @@ public class SelectableUIElement<TUIView> : Il2CppSystem.Object where TUIView : 
 		{
 			IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
 			IntPtr intPtr = default;
-			IntPtr* value = null;
-			IntPtr zero = IL2CPP.il2cpp_runtime_invoke(SelectableUIElement<TUIView>.NativeMethodInfoPtr_get_Selectable_Public_get_Selectable_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)value, ref intPtr);
+			IntPtr intPtr2 = IL2CPP.il2cpp_runtime_invoke(SelectableUIElement<TUIView>.NativeMethodInfoPtr_get_Selectable_Public_get_Selectable_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, ref intPtr);
 			Il2CppException.RaiseExceptionIfNecessary(intPtr);
-			IntPtr intPtr2 = zero;
 			// Like UIGameObject, a native null becomes a managed null rather than a wrapper over
 			// zero.
 			return (intPtr2 == IntPtr.Zero) ? null : new Selectable(intPtr2);

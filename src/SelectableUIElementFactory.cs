@@ -45,12 +45,10 @@ public class SelectableUIElementFactory<TUIView> : Il2CppSystem.Object where TUI
 	{
 		IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
 		IntPtr intPtr = default;
-		IntPtr* value = null;
 		// Building, parenting and injecting the new element all happen natively; this wrapper only
 		// forwards the call.
-		IntPtr zero = IL2CPP.il2cpp_runtime_invoke(SelectableUIElementFactory<TUIView>.NativeMethodInfoPtr_CreateInstance_Public_Virtual_Final_New_SelectableUIElement_1_TUIView_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)value, ref intPtr);
+		IntPtr intPtr2 = IL2CPP.il2cpp_runtime_invoke(SelectableUIElementFactory<TUIView>.NativeMethodInfoPtr_CreateInstance_Public_Virtual_Final_New_SelectableUIElement_1_TUIView_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, ref intPtr);
 		Il2CppException.RaiseExceptionIfNecessary(intPtr);
-		IntPtr intPtr2 = zero;
 		// A null native result is returned as null, so callers must check before using the
 		// element.
 		return (intPtr2 == IntPtr.Zero) ? null : new SelectableUIElement<TUIView>(intPtr2);
